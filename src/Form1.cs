@@ -197,11 +197,15 @@ namespace VideoTest
             }
             else if (preview)
                 {
-                    // Wraps the grabbed frame as a 24-bit bitmap with a stride of exactly 3 bytes
-                    // per pixel. It then flips it vertically, since Rotate180 plus a horizontal
-                    // flip equals a vertical flip. All preview stages start from this copy, so
-                    // Preview needs at least one frame shown in preview mode first.
-                    slikaKopija = new Bitmap(sirinaSlike, visinaSlike, 3 * sirinaSlike, PixelFormat.Format24bppRgb, pBuffer);
+                    // Copies the grabbed frame into a 24-bit bitmap of its own (libgdiplus misreads
+                    // a 24-bit bitmap over outside memory), so the width must give rows of exactly
+                    // 3 bytes per pixel. It then flips it vertically, since Rotate180 plus a
+                    // horizontal flip equals a vertical flip. All preview stages start from this
+                    // copy, so Preview needs at least one frame shown in preview mode first.
+                    slikaKopija = new Bitmap(sirinaSlike, visinaSlike, PixelFormat.Format24bppRgb);
+                    BitmapData dataBits = zakljucajBitove(slikaKopija);
+                    videoGauss.copyBitmap((byte*)pBuffer.ToPointer(), (byte*)dataBits.Scan0.ToPointer());
+                    slikaKopija.UnlockBits(dataBits);
                     slikaKopija.RotateFlip(RotateFlipType.Rotate180FlipX);
                  }
         }
