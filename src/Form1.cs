@@ -59,6 +59,7 @@ namespace VideoTest
             {
                 inputFileName = f.FileName;
                 label1.Text = inputFileName;
+                inicijalizirano = false;
                 videoCogControl1.Streams[0].Source = inputFileName;
                 // The seek bar covers frame indices 0 to FrameCount, so trackBar1_Scroll can set
                 // CurrentFrame directly.
@@ -140,13 +141,15 @@ namespace VideoTest
             }
 
             videoCogControl1.Recording = false; // Jos jedamput stopa
+            started = false;
+            preview = true;
         }
         // this Thread would be invoked for every frame from the graph - CAUTION, realtime thread
         private unsafe void FrameCallback(double SampleTime, IntPtr pBuffer, int BufferSize, int sirinaSlike, int visinaSlike)
         {
             // The graph hands over the frame size only through this callback. So the filter
             // objects are built on the first frame and reused for every later one. They keep that
-            // first size, so a source of another size needs a new form.
+            // first size until another input is chosen.
             if (!inicijalizirano)
             {
                 videoGauss = new ProstorniFiltri(sirinaSlike, visinaSlike);
@@ -201,12 +204,14 @@ namespace VideoTest
                     // a 24-bit bitmap over outside memory), so the width must give rows of exactly
                     // 3 bytes per pixel. It then flips it vertically, since Rotate180 plus a
                     // horizontal flip equals a vertical flip. All preview stages start from this
-                    // copy, so Preview needs at least one frame shown in preview mode first.
-                    slikaKopija = new Bitmap(sirinaSlike, visinaSlike, PixelFormat.Format24bppRgb);
-                    BitmapData dataBits = zakljucajBitove(slikaKopija);
+                    // copy, so Preview needs at least one frame shown in preview mode first. The
+                    // copy is handed to slikaKopija only when it is done, as the UI thread clones it.
+                    Bitmap kopija = new Bitmap(sirinaSlike, visinaSlike, PixelFormat.Format24bppRgb);
+                    BitmapData dataBits = zakljucajBitove(kopija);
                     videoGauss.copyBitmap((byte*)pBuffer.ToPointer(), (byte*)dataBits.Scan0.ToPointer());
-                    slikaKopija.UnlockBits(dataBits);
-                    slikaKopija.RotateFlip(RotateFlipType.Rotate180FlipX);
+                    kopija.UnlockBits(dataBits);
+                    kopija.RotateFlip(RotateFlipType.Rotate180FlipX);
+                    slikaKopija = kopija;
                  }
         }
 
@@ -252,7 +257,8 @@ namespace VideoTest
         private unsafe void updatePreviewGauss()
         {
             // First stage of the preview chain. It works on a clone, so slikaKopija stays the
-            // untouched source for later reruns.
+            // untouched source for later reruns. Without a grabbed frame there is nothing to show.
+            if (slikaKopija == null) return;
             previewGauss = (Bitmap)slikaKopija.Clone();
             BitmapData dataBits = zakljucajBitove(previewGauss);
             byte* scan0Gauss = (byte*)dataBits.Scan0.ToPointer();
@@ -273,6 +279,7 @@ namespace VideoTest
         {
             // Starts from previewGauss, so updatePreviewGauss must have run first. A change to a
             // blur setting must rerun this stage and the blend after it.
+            if (previewGauss == null) return;
             previewEdge = (Bitmap)previewGauss.Clone();
             BitmapData dataBits = zakljucajBitove(previewEdge);
             byte* scan0Rub = (byte*)dataBits.Scan0.ToPointer();
@@ -291,6 +298,7 @@ namespace VideoTest
         {
             // Needs both previewGauss and previewEdge, so it always runs last in the chain. With
             // samoRubovi set, the edge image alone is shown and quantization is skipped.
+            if (previewEdge == null) return;
             if (!samoRubovi)
             {
                 previewMultiply = (Bitmap)previewGauss.Clone();
@@ -541,7 +549,7 @@ namespace VideoTest
             {
                 // Saves whatever the last blend produced, so Preview must have run. Otherwise
                 // previewMultiply is still null.
-                previewMultiply.Save(SpremiSliku.FileName);
+                previewMultiply.Save(SpremiSliku.FileName, SpremiSliku.FilterIndex == 1 ? ImageFormat.Bmp : ImageFormat.Jpeg);
             }
         }
     }

@@ -265,9 +265,9 @@ namespace VideoTest.Filters
         }
 
         /// <summary>
-        /// Lab difference of Gaussians on L. Pixels with a positive difference become L=100. The
-        /// others are mapped through 1+tanh(...) scaled by 100, so they go toward 0 as the
-        /// difference grows more negative. a and b are set to 0, so the output is grey.
+        /// Lab difference of Gaussians on L. Pixels with a difference of zero or more become
+        /// L=100. The others are mapped through 1+tanh(...) scaled by 100, so they go toward 0 as
+        /// the difference grows more negative. a and b are set to 0, so the output is grey.
         /// </summary>
         public unsafe void differenceOfGaussiansFilterLab(float* slikaLabPocetni, int polumjerVeci, int polumjerManji, double osjetljivost, double ostrinaRuba)
         {
@@ -293,8 +293,8 @@ namespace VideoTest.Filters
 
             double vrijednost = 0;
             double poop;
-            // maxNeg starts at 0 and maxPos at -100, so deltaMax is at least the largest magnitude
-            // seen. If every difference is 0, then maxPos stays at -100 and deltaMax is 100.
+            // maxNeg starts at 0 and maxPos at -100. If every difference is 0, then deltaMax is 0,
+            // and only the L=100 branch below is taken.
             double maxNeg = 0;
             double maxPos = -100;
 
@@ -324,7 +324,7 @@ namespace VideoTest.Filters
             {
                 for (int j = 0; j < sirinaSlike; j++)
                 {
-                    if (*(pomocniPixelDiference) > 0) *(inputPixel) = 100;
+                    if (*(pomocniPixelDiference) >= 0) *(inputPixel) = 100;
                     else
                     {
                         // For example, with ostrinaRuba=1 and a difference of -deltaMax/2,
@@ -763,8 +763,8 @@ namespace VideoTest.Filters
             {
                 for (int x = 0; x < sirinaSlike; x++)
                 {
-                    // Maps min to 1 and max to 30.
-                    poop = 1 + (double)((*labPixel) - min) / (double)(max - min) * 29;
+                    // Maps min to 1 and max to 30; a flat gradient (max equal to min) maps to 1.
+                    poop = max != min ? 1 + (double)((*labPixel) - min) / (double)(max - min) * 29 : 1;
                     *(labPixel) = (float)poop;
 
                     labPixel += 3;

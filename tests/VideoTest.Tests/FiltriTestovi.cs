@@ -127,6 +127,11 @@ namespace VideoTest.Tests
             Assert.True(lab[L(S / 2 - 1, 8)] < 50);
             for (int i = 0; i < S * V; i++)
                 Assert.True(lab[3 * i + 1] == 0 && lab[3 * i + 2] == 0);
+
+            // A black image has no difference at all: no edges, not 0/0.
+            lab = labStepenica(0, 0);
+            fixed (float* l = lab) filtri.differenceOfGaussiansFilterLab(l, 5, 2, 1, 2.5);
+            Assert.All(Enumerable.Range(0, S * V), i => Assert.Equal(100, lab[3 * i]));
         }
 
         [Fact]
@@ -161,6 +166,11 @@ namespace VideoTest.Tests
             Assert.Equal(30, vrijednosti.Max(), 3);
             Assert.True(lab[L(S / 2, 8)] > lab[L(1, 8)]);
             Assert.True(Enumerable.Range(0, S * V).All(i => lab[3 * i + 1] == 0 && lab[3 * i + 2] == 0));
+
+            // A black image has a flat gradient, which maps to 1.
+            lab = labStepenica(0, 0);
+            fixed (float* l = lab) filtri.sobelGradientLab(l);
+            Assert.All(Enumerable.Range(0, S * V), i => Assert.Equal(1, lab[3 * i]));
         }
 
         [Fact]

@@ -111,6 +111,10 @@ namespace VideoTest.Tests
         {
             using (Form1 forma = pokreni())
             {
+                // Before any frame, a change only sets its field.
+                polje<NumericUpDown>(forma, "numericUpDownPolumjer").Value = 9;
+                Assert.Equal(9, polje<int>(forma, "polumjer"));
+
                 odaberiUlaz(forma, slika());
                 klik(forma, "buttonPreview_Click");
                 PictureBox gauss = polje<PictureBox>(forma, "pictureBoxGauss");
@@ -182,8 +186,8 @@ namespace VideoTest.Tests
                 klik(forma, "buttonPreview_Click");
                 string datoteka = Path.Combine(mapa, "rezultat.bmp");
 
-                // What buttonSpremiSliku_Click does once its dialog returns the file.
-                polje<Bitmap>(forma, "previewMultiply").Save(datoteka);
+                // What buttonSpremiSliku_Click does once its dialog returns the file (the bmp filter).
+                polje<Bitmap>(forma, "previewMultiply").Save(datoteka, System.Drawing.Imaging.ImageFormat.Bmp);
 
                 Bitmap rezultat = (Bitmap)polje<PictureBox>(forma, "pictureBoxMultiply").Image;
                 using (Bitmap spremljeno = new Bitmap(datoteka))
@@ -212,6 +216,11 @@ namespace VideoTest.Tests
                 // Each frame is darkened along the step, on its dark side, against the flat area.
                 foreach (byte[] frame in obradjeni)
                     Assert.True(frame[3 * (Sredina * Sirina + Rub) + 2] < frame[3 * (Sredina * Sirina + 10) + 2] - 20);
+
+                // Afterwards a seek gives the preview copy again.
+                polje<TrackBar>(forma, "trackBar1").Value = 3;
+                klik(forma, "trackBar1_Scroll");
+                Assert.Equal(40 + 20 * 3, polje<Bitmap>(forma, "slikaKopija").GetPixel(5, Sredina).R);
             }
         }
 
