@@ -54,6 +54,7 @@ namespace VideoTest.Tests
         {
             postavi(forma, "inputFileName", datoteka);
             polje<Label>(forma, "label1").Text = datoteka;
+            postavi(forma, "inicijalizirano", false);
             VideoCogControl kontrola = polje<VideoCogControl>(forma, "videoCogControl1");
             kontrola.Streams[0].Source = datoteka;
             polje<TrackBar>(forma, "trackBar1").Maximum = kontrola.Streams[0].FrameCount;
