@@ -88,19 +88,18 @@ namespace VideoTest.Filters
             double r, g, b;
             double X, Y, Z;
             double x, y, z;
-            int i = 0;
 
-            for (; i < visinaSlike; ++i)
+            for (int i = 0; i < visinaSlike; ++i)
             {
                 for (int j = 0; j < sirinaSlike; ++j)
                 {
-                    b = (double)*(rgbPixel) / 255.0;
+                    b = *(rgbPixel) / 255.0;
                     // racunajRGB_XYZ scales to 0..100, so X, Y and Z come out on the same 0..100
                     // scale as the white point below.
                     b = racunajRGB_XYZ(b);
-                    g = (double)*(rgbPixel + 1) / 255.0;
+                    g = *(rgbPixel + 1) / 255.0;
                     g = racunajRGB_XYZ(g);
-                    r = (double)*(rgbPixel + 2) / 255.0;
+                    r = *(rgbPixel + 2) / 255.0;
                     r = racunajRGB_XYZ(r);
 
                     X = (r * 0.4124 + g * 0.3576 + b * 0.1805);

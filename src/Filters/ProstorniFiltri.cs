@@ -33,10 +33,9 @@ namespace VideoTest.Filters
 
             byte* pomocnaSlika = (byte*)Marshal.AllocHGlobal(3 * sirinaSlike * visinaSlike).ToPointer();
             byte* pomocniPixel = pomocnaSlika;
-            byte* trenutniPixel = pocetniPixelSlike;
 
             // The initial copy is overwritten entirely by the horizontal pass.
-            copyBitmap(trenutniPixel, pomocniPixel);
+            copyBitmap(pocetniPixelSlike, pomocniPixel);
 
 
             int brojElemenataKoeficijenata = 2 * polumjer + 1;
@@ -45,7 +44,7 @@ namespace VideoTest.Filters
             //sirina filtriranje
             double sredina;
             double zbrojB, zbrojG, zbrojR;
-            byte* pocetak = (byte*)0;
+            byte* pocetak;
             byte* trenutniPixelPocetka = pocetniPixelSlike;
 
 
@@ -141,7 +140,6 @@ namespace VideoTest.Filters
             //sirina filtriranje
             double sredina, zbrojL, zbrojA, zbrojB;
             float* pocetak;
-            trenutniPixel = slikaLabPocetni;
 
             for (int y = 0; y < visinaSlike; y++)
             {
@@ -288,11 +286,8 @@ namespace VideoTest.Filters
             float* pomocnaDifference = (float*)Marshal.AllocHGlobal(sirinaSlike * visinaSlike * 4).ToPointer();
             float* pomocniPixelDiference = pomocnaDifference;
 
-            float* pocetak1 = pomocniPixelVeci;
-            float* pocetak2 = pomocniPixelManji;
-
             double vrijednost = 0;
-            double poop;
+            double normiranaVrijednost;
             // maxNeg starts at 0 and maxPos at -100. If every difference is 0, then deltaMax is 0,
             // and only the L=100 branch below is taken.
             double maxNeg = 0;
@@ -305,15 +300,15 @@ namespace VideoTest.Filters
                 for (int j = 0; j < sirinaSlike; j++)
                 {
                     // Small blur minus osjetljivost times large blur, taken on L only.
-                    vrijednost = (*pocetak2 - osjetljivost * (*pocetak1));
+                    vrijednost = (*pomocniPixelManji - osjetljivost * (*pomocniPixelVeci));
                     *(pomocniPixelDiference) = (float)vrijednost;
 
                     if (vrijednost < maxNeg) maxNeg = vrijednost;
                     else if (vrijednost > maxPos) maxPos = vrijednost;
 
                     pomocniPixelDiference += 1;
-                    pocetak1 += 3;
-                    pocetak2 += 3;
+                    pomocniPixelVeci += 3;
+                    pomocniPixelManji += 3;
                 }
             }
             pomocniPixelDiference = pomocnaDifference;
@@ -329,8 +324,8 @@ namespace VideoTest.Filters
                     {
                         // For example, with ostrinaRuba=1 and a difference of -deltaMax/2,
                         // tanh(-1.25) is about -0.85, so L comes out near 15.
-                        poop = 1 + (Math.Tanh(ostrinaRuba * 2.5 * (*pomocniPixelDiference) / deltaMax));
-                        *(inputPixel) = (float)(100 * poop);
+                        normiranaVrijednost = 1 + (Math.Tanh(ostrinaRuba * 2.5 * (*pomocniPixelDiference) / deltaMax));
+                        *(inputPixel) = (float)(100 * normiranaVrijednost);
                     }
 
                     *(inputPixel + 1) = 0;
@@ -369,7 +364,6 @@ namespace VideoTest.Filters
             double sredina;
             double zbrojB, zbrojG, zbrojR;
             byte* pocetak;
-            trenutniPixel = pocetniPixelSlike;
             
 
         #region x
@@ -623,12 +617,10 @@ namespace VideoTest.Filters
         /// </summary>
         public unsafe void sobelGradientLab(float* pocetniPixelLab)
         {
-            int stvarnaSirina = 3 * sirinaSlike;
             float* labPixel = pocetniPixelLab;
 
             float* slikaLabGradijent = (float*)Marshal.AllocHGlobal(3 * sirinaSlike * visinaSlike * 4).ToPointer();
-            float* inputPixelGradijent = slikaLabGradijent;
-            copyLab(labPixel, inputPixelGradijent);
+            copyLab(labPixel, slikaLabGradijent);
 
             int[,] horizFilter = new[,]
             {
@@ -645,7 +637,6 @@ namespace VideoTest.Filters
             float* okolicaPixela;
             // Both passes read from the original copy. The horizontal result is kept in place in
             // L, and the vertical pass combines with it.
-            float* temppixel = slikaLabGradijent;
             for (int y = 0; y < visinaSlike; ++y)
             {
                 for (int x = 0; x < sirinaSlike; ++x)
@@ -658,7 +649,7 @@ namespace VideoTest.Filters
                         {
                             if ((x + n - okvir) >= 0 && (x + n - okvir) < sirinaSlike && (y + m - okvir) >= 0 && (y + m - okvir) < visinaSlike)
                             {
-                                okolicaPixela = temppixel + (y + m - okvir) * stvarnaSirina + 3 * (x + n - okvir);
+                                okolicaPixela = slikaLabGradijent + (y + m - okvir) * stvarnaSirinaSlike + 3 * (x + n - okvir);
                                 result += *okolicaPixela * horizFilter[n, m];
                             }
                             else
@@ -705,7 +696,7 @@ namespace VideoTest.Filters
                         {
                             if ((x + n - okvir) >= 0 && (x + n - okvir) < sirinaSlike && (y + m - okvir) >= 0 && (y + m - okvir) < visinaSlike)
                             {
-                                okolicaPixela = temppixel + (y + m - okvir) * stvarnaSirina + 3 * (x + n - okvir);
+                                okolicaPixela = slikaLabGradijent + (y + m - okvir) * stvarnaSirinaSlike + 3 * (x + n - okvir);
                                 result += *okolicaPixela * vertFilter[n, m];
                             }
                             else
@@ -731,8 +722,7 @@ namespace VideoTest.Filters
             }
 
             // Radius 25 gives a 51-tap kernel with a standard deviation of about 8.3.
-            ProstorniFiltri filterProstorni = new ProstorniFiltri(sirinaSlike, visinaSlike);
-            filterProstorni.gaussFilterLab(pocetniPixelLab, 25);
+            gaussFilterLab(pocetniPixelLab, 25);
 
             labPixel = pocetniPixelLab;
             //normiranje
@@ -756,7 +746,7 @@ namespace VideoTest.Filters
             }
             labPixel = pocetniPixelLab;
 
-            double poop;
+            double normiranaVrijednost;
 
             //normiranje vrijednosti na interval od 1 do 30
             for (int y = 0; y < visinaSlike; y++)
@@ -764,8 +754,8 @@ namespace VideoTest.Filters
                 for (int x = 0; x < sirinaSlike; x++)
                 {
                     // Maps min to 1 and max to 30; a flat gradient (max equal to min) maps to 1.
-                    poop = max != min ? 1 + (double)((*labPixel) - min) / (double)(max - min) * 29 : 1;
-                    *(labPixel) = (float)poop;
+                    normiranaVrijednost = max != min ? 1 + (double)((*labPixel) - min) / (double)(max - min) * 29 : 1;
+                    *(labPixel) = (float)normiranaVrijednost;
 
                     labPixel += 3;
                 }
@@ -793,9 +783,8 @@ namespace VideoTest.Filters
         /// </summary>
         double[] racunajGaussJezgru1D(int polumjer)
         {
-            int mojPolumjer = polumjer;
-            int brojElemenataKoeficijenata = 2 * mojPolumjer + 1;
-            double stDev = (double)polumjer / 3.0;
+            int brojElemenataKoeficijenata = 2 * polumjer + 1;
+            double stDev = polumjer / 3.0;
             double[] gaussJezgra1D = new double[brojElemenataKoeficijenata];
 
 
@@ -803,28 +792,28 @@ namespace VideoTest.Filters
             double d1 = 1.0 / (Math.Sqrt(2.0 * Math.PI) * stDev);
 
             double zbrojElemenata = 0;
-            double skalirajms = 0;
-            for (int i = 0; i <= mojPolumjer; i++)
+            double skaliranaVrijednost = 0;
+            for (int i = 0; i <= polumjer; i++)
             {
                 izracunataVrijednost = d1 * Math.Pow(Math.E, -((double)i * (double)i) / (2.0 * stDev * stDev));
 
-                gaussJezgra1D[mojPolumjer + i] = (izracunataVrijednost);
+                gaussJezgra1D[polumjer + i] = (izracunataVrijednost);
                 if (i != 0)
                 {
-                    gaussJezgra1D[mojPolumjer - i] = izracunataVrijednost;
+                    gaussJezgra1D[polumjer - i] = izracunataVrijednost;
                 }
             }
 
             //skaliranje / normalizacija koeficijenata
             zbrojElemenata = gaussJezgra1D.Sum();
-            for (int i = 0; i <= mojPolumjer; i++)
+            for (int i = 0; i <= polumjer; i++)
             {
-                skalirajms = gaussJezgra1D[mojPolumjer + i] /  zbrojElemenata;
+                skaliranaVrijednost = gaussJezgra1D[polumjer + i] /  zbrojElemenata;
 
-                gaussJezgra1D[mojPolumjer + i] = skalirajms;
+                gaussJezgra1D[polumjer + i] = skaliranaVrijednost;
                 if (i != 0)
                 {
-                    gaussJezgra1D[mojPolumjer - i] = skalirajms;
+                    gaussJezgra1D[polumjer - i] = skaliranaVrijednost;
                 }
             }
 
