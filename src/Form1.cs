@@ -172,9 +172,7 @@ namespace VideoTest
                 // quantization. The edges therefore come from the unquantized image, while only
                 // the colour layer gets the reduced levels.
                 float* kopijaVideoLab = (float*)Marshal.AllocHGlobal(sizeof(float) * 3 * sirinaSlike * visinaSlike).ToPointer();
-                float* kopijaVideo =kopijaVideoLab;
-                float* videoIzvorni =videoLab;
-                videoGauss.copyLab(videoIzvorni,kopijaVideo);
+                videoGauss.copyLab(videoLab, kopijaVideoLab);
                 // manipulacija nad video-om
                 videoGauss.differenceOfGaussiansFilterLab(kopijaVideoLab, veciPolumjer, manjiPolumjer, osjetljivost, ostrinaRuba);
                 if (kvantizacija)
@@ -187,7 +185,6 @@ namespace VideoTest
                 videoGauss.Lab_RGB(videoLab, (byte*)pBuffer.ToPointer());
 
                 byte* kopijaVideoRGB = (byte*)Marshal.AllocHGlobal(3 * sirinaSlike * visinaSlike).ToPointer();
-                byte* kopijaVideoRGBB = kopijaVideoRGB;
                 videoGauss.Lab_RGB(kopijaVideoLab, kopijaVideoRGB);
 
                 // The edge image is multiplied over the colour frame already in pBuffer. The order
@@ -245,8 +242,8 @@ namespace VideoTest
                 brojRazina = (int)numericUpDownKvantizacija.Value;
                 updatePreviewMultiply();
                 pictureBoxMultiply.Visible = true;
-                DateTime zavrsetakPodsjetnik = DateTime.Now;
-                TimeSpan trajanjeTotal = zavrsetakPodsjetnik - pocetakG;
+                DateTime zavrsetakTotal = DateTime.Now;
+                TimeSpan trajanjeTotal = zavrsetakTotal - pocetakG;
                 napraviVidljivo();
                 tabControl1.SelectTab(1);
             }
@@ -271,7 +268,7 @@ namespace VideoTest
             filterGauss.Lab_RGB(labGauss, scan0Gauss);
             Marshal.FreeHGlobal((IntPtr)labGauss);
             previewGauss.UnlockBits(dataBits);
-            pictureBoxGauss.Image = (Bitmap)previewGauss;
+            pictureBoxGauss.Image = previewGauss;
             pictureBoxGauss.Invalidate();
         }
 
@@ -290,7 +287,7 @@ namespace VideoTest
             filterRub.Lab_RGB(labRub, scan0Rub);
             Marshal.FreeHGlobal((IntPtr)labRub);
             previewEdge.UnlockBits(dataBits);
-            pictureBoxEdge.Image = (Bitmap)previewEdge;
+            pictureBoxEdge.Image = previewEdge;
             pictureBoxEdge.Invalidate();
         }
 
@@ -345,7 +342,7 @@ namespace VideoTest
             {
                 previewMultiply = (Bitmap)previewEdge.Clone();
             }
-            pictureBoxMultiply.Image = (Bitmap)previewMultiply;
+            pictureBoxMultiply.Image = previewMultiply;
             pictureBoxMultiply.Invalidate();
         }
 
@@ -391,9 +388,7 @@ namespace VideoTest
         {
             // Always locks as 24bpp ReadWrite, which is the layout the filters read and write. The
             // caller owns the returned data and must call UnlockBits.
-            BitmapData dataBits = slikaZaObradu.LockBits(new Rectangle(0, 0, slikaZaObradu.Width, slikaZaObradu.Height), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
-            
-            return dataBits;
+            return slikaZaObradu.LockBits(new Rectangle(0, 0, slikaZaObradu.Width, slikaZaObradu.Height), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
         }
 
         private void trackBar1_Scroll(object sender, EventArgs e)
