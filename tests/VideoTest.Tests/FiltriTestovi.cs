@@ -6,7 +6,7 @@ using Xunit;
 namespace VideoTest.Tests
 {
     /// <summary>
-    /// J12, the public RGB filters, and the rules that the jobs rest on.
+    /// The public RGB filters, and the rules that the jobs rest on.
     /// </summary>
     public unsafe class FiltriTestovi
     {
@@ -38,7 +38,7 @@ namespace VideoTest.Tests
         static int L(int x, int y) { return 3 * (y * S + x); }
 
         [Fact]
-        public void J12_RGBFiltri()
+        public void RGBFiltri()
         {
             ProstorniFiltri filtri = new ProstorniFiltri(S, V);
 

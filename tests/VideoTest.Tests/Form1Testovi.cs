@@ -10,7 +10,7 @@ using static VideoTest.Tests.Pomoc;
 namespace VideoTest.Tests
 {
     /// <summary>
-    /// One test a job of ../shared/JOBS.md, through Form1.
+    /// One test for each job of the program, through Form1.
     /// </summary>
     public class Form1Testovi
     {
@@ -19,7 +19,7 @@ namespace VideoTest.Tests
         const int Sredina = Visina / 2;
 
         [Fact]
-        public void J1_PokretanjeRegistriraGrabberIRenderer()
+        public void PokretanjeRegistriraGrabberIRenderer()
         {
             using (Form1 forma = pokreni())
             {
@@ -33,7 +33,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J2_UlazniVideoDajePrviFrameUPreviewKopiju()
+        public void UlazniVideoDajePrviFrameUPreviewKopiju()
         {
             using (Form1 forma = pokreni())
             {
@@ -50,7 +50,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J3_PomakTrakeDajeOdabraniFrame()
+        public void PomakTrakeDajeOdabraniFrame()
         {
             using (Form1 forma = pokreni())
             {
@@ -63,7 +63,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J5_PreviewDajeRuboveNaBojama()
+        public void PreviewDajeRuboveNaBojama()
         {
             using (Form1 forma = pokreni())
             {
@@ -87,7 +87,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J5_PreviewBezUlazaSamoJavlja()
+        public void PreviewBezUlazaSamoJavlja()
         {
             using (Form1 forma = pokreni())
             {
@@ -107,7 +107,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J6_PostavkePonavljajuPreviewOdSvogKoraka()
+        public void PostavkePonavljajuPreviewOdSvogKoraka()
         {
             using (Form1 forma = pokreni())
             {
@@ -137,7 +137,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J7_KvantizacijaMijenjaSvjetlinuRezultata()
+        public void KvantizacijaMijenjaSvjetlinuRezultata()
         {
             using (Form1 forma = pokreni())
             {
@@ -157,7 +157,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J8_SamoRuboviPokazujeSlikuRubova()
+        public void SamoRuboviPokazujeSlikuRubova()
         {
             using (Form1 forma = pokreni())
             {
@@ -178,7 +178,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J9_SpremanjeZapisujeRezultat()
+        public void SpremanjeZapisujeRezultat()
         {
             using (Form1 forma = pokreni())
             {
@@ -199,7 +199,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J4_J10_StartNakonPreviewaObradiSveFrejmove()
+        public void StartNakonPreviewaObradiSveFrejmove()
         {
             using (Form1 forma = pokreni())
             {
@@ -225,7 +225,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J11_StartBezPreviewaPitaParametreIObradi()
+        public void StartBezPreviewaPitaParametreIObradi()
         {
             using (Form1 forma = pokreni())
             {
@@ -247,7 +247,7 @@ namespace VideoTest.Tests
         }
 
         [Fact]
-        public void J11_ZatvoreniParametriNistaNePokrecu()
+        public void ZatvoreniParametriNistaNePokrecu()
         {
             using (Form1 forma = pokreni())
             {
