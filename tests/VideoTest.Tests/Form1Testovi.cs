@@ -203,7 +203,7 @@ namespace VideoTest.Tests
         {
             using (Form1 forma = pokreni())
             {
-                string izlaz = Path.Combine(mapa, "izlaz10.avi");
+                string izlaz = Path.Combine(mapa, "izlazNakonPreviewa.avi");
                 odaberiUlaz(forma, video(5));
                 odaberiIzlaz(forma, izlaz);
                 Assert.Equal(izlaz, polje<Label>(forma, "label2").Text);
@@ -229,7 +229,7 @@ namespace VideoTest.Tests
         {
             using (Form1 forma = pokreni())
             {
-                string izlaz = Path.Combine(mapa, "izlaz11.avi");
+                string izlaz = Path.Combine(mapa, "izlazParametri.avi");
                 odaberiUlaz(forma, video(5));
                 odaberiIzlaz(forma, izlaz);
                 string naslov = null;
@@ -251,7 +251,7 @@ namespace VideoTest.Tests
         {
             using (Form1 forma = pokreni())
             {
-                string izlaz = Path.Combine(mapa, "izlaz11zatvoreno.avi");
+                string izlaz = Path.Combine(mapa, "izlazZatvoreniParametri.avi");
                 odaberiUlaz(forma, video(5));
                 odaberiIzlaz(forma, izlaz);
                 naDijalogu(d => d.Close());
